@@ -152,7 +152,7 @@ internal partial class Module1
             // flag stays 0, so it is never freed through this object.
             if (*((byte*)_Rhs + 8) != 0)
             {
-                Module1.CopyExceptionMessage(_This, *((sbyte**)((byte*)_Rhs + 4)));
+                Module1.CopyExceptionMessage(_This, (sbyte*)*((int*)((byte*)_Rhs + 4)));
             }
             else
             {
@@ -1105,7 +1105,7 @@ internal partial class Module1
     /// Windows Forms needs the single-threaded apartment on the UI thread.
     /// </summary>
     [STAThread()]
-    internal static int main(string[] args)
+    internal static int Main(string[] args)
     {
         // Both settings must be made before any window is created;
         // SetCompatibleTextRenderingDefault throws once one exists.

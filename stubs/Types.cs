@@ -1,0 +1,65 @@
+// Stand-in for the C++ standard library types (Microsoft's runtime, not to be had here) that
+// Module1 uses through pointers only. Each is an opaque block of memory large enough for every
+// offset Module1 touches, with 8 bytes where a pointer is kept (this runtime is 64-bit).
+using System.Runtime.InteropServices;
+
+namespace std
+{
+    // A re-entrant mutex: owning thread at 0, lock count at 4.
+    [StructLayout(LayoutKind.Sequential, Size = 8)] internal struct _Mutex { }
+    // Message pointer at 4, owned flag at 8.
+    [StructLayout(LayoutKind.Sequential, Size = 12)] internal struct exception { }
+    [StructLayout(LayoutKind.Sequential, Size = 16)] internal struct _Exception_ptr { }
+    [StructLayout(LayoutKind.Sequential, Size = 8)] internal struct _Container_base12 { }
+    [StructLayout(LayoutKind.Sequential, Size = 8)] internal struct _Iterator_base12 { }
+    [StructLayout(LayoutKind.Sequential, Size = 1)] internal struct dp { }
+    [StructLayout(LayoutKind.Sequential, Size = 8)] internal struct _Timevec { }
+
+    // The facet pointer at 0.
+    [StructLayout(LayoutKind.Sequential, Size = 8)]
+    internal struct locale
+    {
+        // The reference count at 4.
+        [StructLayout(LayoutKind.Sequential, Size = 8)] internal struct facet { }
+    }
+
+    [StructLayout(LayoutKind.Sequential, Size = 1)] internal struct codecvt_base { }
+    [StructLayout(LayoutKind.Sequential, Size = 1)] internal struct dr { }
+    [StructLayout(LayoutKind.Sequential, Size = 1)] internal struct ds { }
+    // The ctype facets: a _Ctypevec at 8.
+    [StructLayout(LayoutKind.Sequential, Size = 24)] internal struct dt { }
+    [StructLayout(LayoutKind.Sequential, Size = 24)] internal struct du { }
+    [StructLayout(LayoutKind.Sequential, Size = 24)] internal struct dv { }
+    // Categories are told apart by address alone.
+    [StructLayout(LayoutKind.Sequential, Size = 1)] internal struct error_category { }
+    // Value at 0, category pointer at 4.
+    [StructLayout(LayoutKind.Sequential, Size = 12)] internal struct error_code { }
+    [StructLayout(LayoutKind.Sequential, Size = 12)] internal struct error_condition { }
+    // Complex numbers: real part at 0, imaginary at 8.
+    [StructLayout(LayoutKind.Sequential, Size = 16)] internal struct ee { }
+    [StructLayout(LayoutKind.Sequential, Size = 16)] internal struct er { }
+    // Yarn: heap string pointer (int) at 0, inline empty string at 4.
+    [StructLayout(LayoutKind.Sequential, Size = 8)] internal struct ef { }
+    // Stream buffers: a _Mutex at 4.
+    [StructLayout(LayoutKind.Sequential, Size = 12)] internal struct ei { }
+    [StructLayout(LayoutKind.Sequential, Size = 12)] internal struct el { }
+    [StructLayout(LayoutKind.Sequential, Size = 12)] internal struct eo { }
+    // Stream position: offset at 0, state at 8, conversion state at 16.
+    [StructLayout(LayoutKind.Sequential, Size = 24)] internal struct ep { }
+    // Wide string: chars inline (capacity below 8) or heap pointer at 0, size at 16, capacity at 20.
+    [StructLayout(LayoutKind.Sequential, Size = 24)] internal struct ea { }
+    [StructLayout(LayoutKind.Sequential, Size = 1)] internal struct et { }
+    [StructLayout(LayoutKind.Sequential, Size = 1)] internal struct ev { }
+    [StructLayout(LayoutKind.Sequential, Size = 1)] internal struct ez { }
+}
+
+namespace vc_attributes
+{
+    internal enum YesNoMaybe { Yes, No, Maybe }
+
+    internal enum AccessType { NoAccess, Read, Write, ReadWrite }
+}
+
+// The ctype table of a locale: table pointer at 8, delete flag at 12. The stand-in keeps the C
+// locale and reads neither.
+[StructLayout(LayoutKind.Sequential, Size = 16)] internal struct _Ctypevec { }
