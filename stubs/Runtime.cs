@@ -350,17 +350,13 @@ internal partial class Module1
         }
         uint _Num = Math.Min(_Count, _Size - _Pos);
         char* _Src = 8u <= *((uint*)((byte*)_Right + 20)) ? *((char**)_Right) : (char*)_Right;
-        uint _Res = *((uint*)((byte*)_This + 20));
-        if (_Res < _Num)
+        // The one caller, CopyWideString, resets the target to the empty inline state first.
+        if (*((uint*)((byte*)_This + 20)) < _Num)
         {
             char* _P = (char*)Module1.malloc(((_Num | 7u) + 1u) << 1);
             if (_P == null)
             {
                 throw new OutOfMemoryException();
-            }
-            if (8u <= _Res)
-            {
-                Module1.delete(*((char**)_This));
             }
             *((char**)_This) = _P;
             *((uint*)((byte*)_This + 20)) = _Num | 7u;
