@@ -84,17 +84,17 @@ internal partial class Module1
 
     internal static unsafe void MutexSetup(std._Mutex* _Mtx)
     {
-        Module1.ebv(_Mtx);
+        Module1._Mtxinit(_Mtx);
     }
 
     internal static unsafe void MutexLock(std._Mutex* _Mtx)
     {
-        Module1.ebw(_Mtx);
+        Module1._Mtxlock(_Mtx);
     }
 
     internal static unsafe void MutexUnlock(std._Mutex* _Mtx)
     {
-        Module1.ebx(_Mtx);
+        Module1._Mtxunlock(_Mtx);
     }
 
     internal static void InitializeInfinity()
@@ -117,7 +117,7 @@ internal partial class Module1
 
     internal static double pow(double _X, int _Y)
     {
-        return Module1.dnr(_X, _Y);
+        return Module1._Pow_int(_X, _Y);
     }
 
     [System.Security.SecurityCritical]
@@ -347,7 +347,7 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// Adds one to the reference count at offset 4 while holding the lock taken by jby.
+    /// Adds one to the reference count at offset 4 while holding the lock taken by _Lockit_ctor.
     /// </summary>
     internal static unsafe void IncrementFacetRef(std.locale.facet* _Facptr)
     {
@@ -365,7 +365,7 @@ internal partial class Module1
         {
           // The lock is taken inside a finally of a constrained region, in the same block that
           // sets _Locked. So the outer finally releases only a lock that was actually taken.
-          Module1.jby(_Lock);
+          Module1._Lockit_ctor(_Lock);
           _Locked = true;
         }
         _Refs = (uint)(*((int*)((byte*)_Facptr+4)));
@@ -379,7 +379,7 @@ internal partial class Module1
       {
         if (_Locked)
         {
-          Module1.jbx(_Lock);
+          Module1._Lockit_dtor(_Lock);
         }
       }
     }
@@ -437,7 +437,7 @@ internal partial class Module1
 
     /// <summary>
     /// The value at offset 20 chooses the release. Positive frees the table at offset 16 with free,
-    /// negative passes it to elt, and zero releases nothing.
+    /// negative passes it to DeleteArray, and zero releases nothing.
     /// </summary>
     internal static unsafe void TidyCtype(std.dt* _This)
     {
@@ -449,7 +449,7 @@ internal partial class Module1
         }
         else if (_Tmp < 0)
         {
-            Module1.elt(*((int*)((byte*)_This+16)));
+            Module1.DeleteArray(*((int*)((byte*)_This+16)));
         }
     }
 
@@ -697,7 +697,7 @@ internal partial class Module1
 
     internal static unsafe std.ee* MultiplyComplex(std.ee* _This, std.ee* _Right)
     {
-        Module1.dnx((std.er*)_This, _Right); 
+        Module1.MultiplyComplexBase((std.er*)_This, _Right); 
         return _This; 
     }
 
@@ -1120,7 +1120,7 @@ internal partial class Module1
     {
         *((int*)((byte*)_This + 0)) = 0;
         *((sbyte*)((byte*)_This + 4)) = (sbyte)0;
-        Module1.dix(_This, _Right); 
+        Module1.AssignYarn(_This, _Right); 
         return _This; 
     }
 
@@ -1161,12 +1161,12 @@ internal partial class Module1
 
     internal static unsafe void NarrowLock(std.ei* _This)
     {
-        Module1.ebw((std._Mutex*)((byte*)_This + 4)); 
+        Module1._Mtxlock((std._Mutex*)((byte*)_This + 4)); 
     }
 
     internal static unsafe void NarrowUnlock(std.ei* _This)
     {
-        Module1.ebx((std._Mutex*)((byte*)_This + 4)); 
+        Module1._Mtxunlock((std._Mutex*)((byte*)_This + 4)); 
     }
 
     /// <summary>
@@ -1224,12 +1224,12 @@ internal partial class Module1
 
     internal static unsafe void WideLock(std.el* _This)
     {
-        Module1.ebw((std._Mutex*)((byte*)_This + 4)); 
+        Module1._Mtxlock((std._Mutex*)((byte*)_This + 4)); 
     }
 
     internal static unsafe void WideUnlock(std.el* _This)
     {
-        Module1.ebx((std._Mutex*)((byte*)_This + 4)); 
+        Module1._Mtxunlock((std._Mutex*)((byte*)_This + 4)); 
     }
 
     /// <summary>
@@ -1286,12 +1286,12 @@ internal partial class Module1
 
     internal static unsafe void UShortLock(std.eo* _This)
     {
-        Module1.ebw((std._Mutex*)((byte*)_This+4)); 
+        Module1._Mtxlock((std._Mutex*)((byte*)_This+4)); 
     }
 
     internal static unsafe void UShortUnlock(std.eo* _This)
     {
-        Module1.ebx((std._Mutex*)((byte*)_This + 4)); 
+        Module1._Mtxunlock((std._Mutex*)((byte*)_This + 4)); 
     }
 
     internal static unsafe ushort UShortOverflow(std.eo* _This, ushort __unnamed001)
@@ -1344,8 +1344,8 @@ internal partial class Module1
     {}
 
     /// <summary>
-    /// The target is first reset to an empty inline string (capacity 7, size 0, terminator), so dmx
-    /// starts from a known state.
+    /// The target is first reset to an empty inline string (capacity 7, size 0, terminator), so
+    /// AssignWideString starts from a known state.
     /// </summary>
     [System.Runtime.CompilerServices.SpecialName]
     internal static unsafe std.ea* CopyWideString(std.ea* _This, std.ea* _Right)
@@ -1353,7 +1353,7 @@ internal partial class Module1
         *((int*)((byte*)_This + 20)) = 7;
         *((int*)((byte*)_This + 16)) = 0;
         *((short*)((byte*)_This + 0)) = (short) 0;
-        Module1.dmx(_This, _Right, 0u, uint.MaxValue); 
+        Module1.AssignWideString(_This, _Right, 0u, uint.MaxValue); 
         return _This; 
     }
 

@@ -108,7 +108,7 @@ internal partial class Module1
         Module1.free(_Block);
     }
 
-    internal static unsafe void elt(int _Block)
+    internal static unsafe void DeleteArray(int _Block)
     {
         Module1.free((void*)_Block);
     }
@@ -160,7 +160,7 @@ internal partial class Module1
         return _X * Math.Pow(2.0d, _Exp);
     }
 
-    internal static double dnr(double _X, int _Y)
+    internal static double _Pow_int(double _X, int _Y)
     {
         uint _N = _Y < 0 ? (uint)(-(long)_Y) : (uint)_Y;
         double _Ans = 1.0d;
@@ -216,13 +216,13 @@ internal partial class Module1
         *((std._Exception_ptr*)_Dest) = *((std._Exception_ptr*)_Src);
     }
 
-    internal static unsafe void ebv(std._Mutex* _Mtx)
+    internal static unsafe void _Mtxinit(std._Mutex* _Mtx)
     {
         *((int*)_Mtx) = 0;
         *((int*)((byte*)_Mtx + 4)) = 0;
     }
 
-    internal static unsafe void ebw(std._Mutex* _Mtx)
+    internal static unsafe void _Mtxlock(std._Mutex* _Mtx)
     {
         int _Me = Thread.CurrentThread.ManagedThreadId;
         if (Volatile.Read(ref *((int*)_Mtx)) != _Me)
@@ -235,7 +235,7 @@ internal partial class Module1
         *((int*)((byte*)_Mtx + 4)) += 1;
     }
 
-    internal static unsafe void ebx(std._Mutex* _Mtx)
+    internal static unsafe void _Mtxunlock(std._Mutex* _Mtx)
     {
         if ((*((int*)((byte*)_Mtx + 4)) -= 1) == 0)
         {
@@ -246,12 +246,12 @@ internal partial class Module1
     // The runtime's global locks, one for each kind.
     private static readonly object[] _GlobalLocks = Array.ConvertAll(new object[8], _Unused => new object());
 
-    internal static void jby(int _Kind)
+    internal static void _Lockit_ctor(int _Kind)
     {
         Monitor.Enter(Module1._GlobalLocks[_Kind]);
     }
 
-    internal static void jbx(int _Kind)
+    internal static void _Lockit_dtor(int _Kind)
     {
         Monitor.Exit(Module1._GlobalLocks[_Kind]);
     }
@@ -305,7 +305,7 @@ internal partial class Module1
         return _Last;
     }
 
-    internal static unsafe void dnx(std.er* _Left, std.ee* _Right)
+    internal static unsafe void MultiplyComplexBase(std.er* _Left, std.ee* _Right)
     {
         double* _L = (double*)_Left;
         double* _R = (double*)_Right;
@@ -318,7 +318,7 @@ internal partial class Module1
     /// Yarn assignment: frees the old string, then keeps a malloc'd copy of the new one, or none
     /// for null.
     /// </summary>
-    internal static unsafe void dix(std.ef* _This, sbyte* _Right)
+    internal static unsafe void AssignYarn(std.ef* _This, sbyte* _Right)
     {
         Module1.TidyYarn(_This);
         if (_Right != null)
@@ -341,7 +341,7 @@ internal partial class Module1
     /// Wide string assignment of _Count chars at most of _Right, from _Pos on. A capacity of 8 or
     /// more keeps the chars on the heap, the whole pointer written at 0.
     /// </summary>
-    internal static unsafe void dmx(std.ea* _This, std.ea* _Right, uint _Pos, uint _Count)
+    internal static unsafe void AssignWideString(std.ea* _This, std.ea* _Right, uint _Pos, uint _Count)
     {
         uint _Size = Module1.WideStringSize(_Right);
         if (_Pos > _Size)
