@@ -49,37 +49,37 @@ internal partial class Module1
 
     internal static void InitializeYes()
     {
-        Module1.ato = vc_attributes.YesNoMaybe.Yes; 
+        Module1.Yes = vc_attributes.YesNoMaybe.Yes; 
     }
 
     internal static void InitializeNo()
     {
-        Module1.atm = vc_attributes.YesNoMaybe.No; 
+        Module1.No = vc_attributes.YesNoMaybe.No; 
     }
 
     internal static void InitializeMaybe()
     {
-        Module1.atk = vc_attributes.YesNoMaybe.Maybe; 
+        Module1.Maybe = vc_attributes.YesNoMaybe.Maybe; 
     }
 
     internal static void InitializeNoAccess()
     {
-        Module1.ati = vc_attributes.AccessType.NoAccess;
+        Module1.NoAccess = vc_attributes.AccessType.NoAccess;
     }
 
     internal static void InitializeRead()
     {
-        Module1.atg = vc_attributes.AccessType.Read; 
+        Module1.Read = vc_attributes.AccessType.Read; 
     }
 
     internal static void InitializeWrite()
     {
-        Module1.ate = vc_attributes.AccessType.Write; 
+        Module1.Write = vc_attributes.AccessType.Write; 
     }
 
     internal static void InitializeReadWrite()
     {
-        Module1.atc = vc_attributes.AccessType.ReadWrite; 
+        Module1.ReadWrite = vc_attributes.AccessType.ReadWrite; 
     }
 
     internal static unsafe void MutexSetup(std._Mutex* _Mtx)
@@ -99,15 +99,16 @@ internal partial class Module1
 
     internal static void InitializeInfinity()
     {
-        Module1.ata = double.PositiveInfinity; 
+        Module1.Infinity = double.PositiveInfinity; 
     }
 
     /// <summary>
-    /// Must run after InitializeInfinity; otherwise asy gets the default 0 instead of infinity.
+    /// Must run after InitializeInfinity; otherwise InfinityCopy gets the default 0 instead of
+    /// infinity.
     /// </summary>
     internal static void CopyInfinity()
     {
-        Module1.asy = Module1.ata; 
+        Module1.InfinityCopy = Module1.Infinity; 
     }
 
     internal static double abs(double _X)
@@ -1171,7 +1172,7 @@ internal partial class Module1
 
     /// <summary>
     /// These stream-buffer members always report failure: -1 for reads and writes, no characters
-    /// available, and a seek position taken from bht with a zero state.
+    /// available, and a seek position taken from BadOffset with a zero state.
     /// </summary>
     internal static unsafe int NarrowOverflow(std.ei* _This, int __unnamed001)
     {
@@ -1195,7 +1196,7 @@ internal partial class Module1
 
     internal static unsafe std.ep* NarrowSeekoff(std.ei* _This, std.ep* __unnamed001, long __unnamed002, int __unnamed003, int __unnamed004)
     {
-        *((long*)((byte*)__unnamed001 + 0)) = Module1.bht;
+        *((long*)((byte*)__unnamed001 + 0)) = Module1.BadOffset;
         *((long*)((byte*)__unnamed001 + 8)) = 0L;
         *((int*)((byte*)__unnamed001 + 16)) = 0;
         return __unnamed001; 
@@ -1203,7 +1204,7 @@ internal partial class Module1
 
     internal static unsafe std.ep* NarrowSeekpos(std.ei* _This, std.ep* __unnamed001, std.ep __unnamed002, int __unnamed003)
     {
-        *((long*)((byte*)__unnamed001 + 0)) = Module1.bht;
+        *((long*)((byte*)__unnamed001 + 0)) = Module1.BadOffset;
         *((long*)((byte*)__unnamed001 + 8)) = 0L;
         *((int*)((byte*)__unnamed001 + 16)) = 0;
         return __unnamed001; 
@@ -1257,7 +1258,7 @@ internal partial class Module1
 
     internal static unsafe std.ep* WideSeekoff(std.el* _This, std.ep* __unnamed001, long __unnamed002, int __unnamed003, int __unnamed004)
     {
-        *((long*)((byte*)__unnamed001 + 0)) = Module1.bht;
+        *((long*)((byte*)__unnamed001 + 0)) = Module1.BadOffset;
         *((long*)((byte*)__unnamed001 + 8)) = 0L;
         *((int*)((byte*)__unnamed001 + 16)) = (int) 0;
         return __unnamed001; 
@@ -1265,7 +1266,7 @@ internal partial class Module1
 
     internal static unsafe std.ep* WideSeekpos(std.el* _This, std.ep* __unnamed001, std.ep __unnamed002, int __unnamed003)
     {
-        *((long*)((byte*)__unnamed001 + 0)) = Module1.bht;
+        *((long*)((byte*)__unnamed001 + 0)) = Module1.BadOffset;
         *((long*)((byte*)__unnamed001 + 8)) = 0L;
         *((int*)((byte*)__unnamed001 + 16)) = 0;
         return __unnamed001; 
@@ -1316,7 +1317,7 @@ internal partial class Module1
 
     internal static unsafe std.ep* UShortSeekoff(std.eo* _This, std.ep* __unnamed001, long __unnamed002, int __unnamed003, int __unnamed004)
     {
-        *((long*)((byte*)__unnamed001 + 0)) = Module1.bht;
+        *((long*)((byte*)__unnamed001 + 0)) = Module1.BadOffset;
         *((long*)((byte*)__unnamed001 + 8)) = 0L;
         *((int*)((byte*)__unnamed001 + 16)) = (int) 0;
         return __unnamed001; 
@@ -1324,7 +1325,7 @@ internal partial class Module1
 
     internal static unsafe std.ep* UShortSeekpos(std.eo* _This, std.ep* __unnamed001, std.ep __unnamed002, int __unnamed003)
     {
-        *((long*)((byte*)__unnamed001 + 0)) = Module1.bht;
+        *((long*)((byte*)__unnamed001 + 0)) = Module1.BadOffset;
         *((long*)((byte*)__unnamed001 + 8)) = 0L;
         *((int*)((byte*)__unnamed001 + 16)) = (int) 0;
         return __unnamed001; 

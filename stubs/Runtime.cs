@@ -17,17 +17,17 @@ internal partial class Module1
     internal static bool auc;
     internal static bool aua;
     internal static bool aty;
-    internal static vc_attributes.YesNoMaybe ato;
-    internal static vc_attributes.YesNoMaybe atm;
-    internal static vc_attributes.YesNoMaybe atk;
-    internal static vc_attributes.AccessType ati;
-    internal static vc_attributes.AccessType atg;
-    internal static vc_attributes.AccessType ate;
-    internal static vc_attributes.AccessType atc;
-    internal static double ata;
-    internal static double asy;
+    internal static vc_attributes.YesNoMaybe Yes;
+    internal static vc_attributes.YesNoMaybe No;
+    internal static vc_attributes.YesNoMaybe Maybe;
+    internal static vc_attributes.AccessType NoAccess;
+    internal static vc_attributes.AccessType Read;
+    internal static vc_attributes.AccessType Write;
+    internal static vc_attributes.AccessType ReadWrite;
+    internal static double Infinity;
+    internal static double InfinityCopy;
     // The position a failed seek reports.
-    internal static long bht = -1L;
+    internal static long BadOffset = -1L;
 
     /// <summary>
     /// The module start: the runtime ran the initializers once, in file order, before main.

@@ -63,10 +63,10 @@ public class CalculationTests
     [Fact]
     public void ModuleStartSetsTheConstants()
     {
-        Assert.Equal(vc_attributes.YesNoMaybe.No, Module1.atm);
-        Assert.Equal(vc_attributes.YesNoMaybe.Maybe, Module1.atk);
-        Assert.Equal(vc_attributes.AccessType.ReadWrite, Module1.atc);
-        Assert.Equal(double.PositiveInfinity, Module1.ata);
-        Assert.Equal(double.PositiveInfinity, Module1.asy);
+        Assert.Equal(vc_attributes.YesNoMaybe.No, Module1.No);
+        Assert.Equal(vc_attributes.YesNoMaybe.Maybe, Module1.Maybe);
+        Assert.Equal(vc_attributes.AccessType.ReadWrite, Module1.ReadWrite);
+        Assert.Equal(double.PositiveInfinity, Module1.Infinity);
+        Assert.Equal(double.PositiveInfinity, Module1.InfinityCopy);
     }
 }
