@@ -415,23 +415,23 @@ internal partial class Module1
     }
 
     [return :System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static unsafe bool WideCodecvtAlwaysNoconv(std.dr* _This)
+    internal static unsafe bool WideCodecvtAlwaysNoconv(std.codecvt_wchar_t* _This)
     {
         return false; 
     }
 
-    internal static unsafe int WideCodecvtMaxLength(std.dr* _This)
+    internal static unsafe int WideCodecvtMaxLength(std.codecvt_wchar_t* _This)
     {
         return 5; 
     }
 
     [return :System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static unsafe bool UShortCodecvtAlwaysNoconv(std.ds* _This)
+    internal static unsafe bool UShortCodecvtAlwaysNoconv(std.codecvt_ushort* _This)
     {
         return false; 
     }
 
-    internal static unsafe int UShortCodecvtMaxLength(std.ds* _This)
+    internal static unsafe int UShortCodecvtMaxLength(std.codecvt_ushort* _This)
     {
         return 5; 
     }
@@ -440,7 +440,7 @@ internal partial class Module1
     /// The value at offset 20 chooses the release. Positive frees the table at offset 16 with free,
     /// negative passes it to DeleteArray, and zero releases nothing.
     /// </summary>
-    internal static unsafe void TidyCtype(std.dt* _This)
+    internal static unsafe void TidyCtype(std.ctype_char* _This)
     {
         int _Tmp; 
         _Tmp = *((int*)((byte*)_This+20));
@@ -454,7 +454,7 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe sbyte CtypeToLower(std.dt* _This, sbyte _Ch)
+    internal static unsafe sbyte CtypeToLower(std.ctype_char* _This, sbyte _Ch)
     {
         return (sbyte)Module1._Tolower((byte)_Ch, (_Ctypevec*)((byte*)_This+8));
     }
@@ -463,12 +463,12 @@ internal partial class Module1
     /// Converts [_First, _Last) in place and returns _Last. An empty range is returned unchanged.
     /// The other range overloads below follow the same rule.
     /// </summary>
-    internal static unsafe sbyte* CtypeToLower(std.dt* _This, sbyte* _First, sbyte* _Last)
+    internal static unsafe sbyte* CtypeToLower(std.ctype_char* _This, sbyte* _First, sbyte* _Last)
     {
         if (_First != _Last)
         {
-          std.dt* _Ptr;
-          _Ptr = (std.dt*)((byte*)_This+8);
+          std.ctype_char* _Ptr;
+          _Ptr = (std.ctype_char*)((byte*)_This+8);
           do
           {
             *_First = (sbyte)Module1._Tolower((byte)(*_First), (_Ctypevec*)_Ptr);
@@ -479,17 +479,17 @@ internal partial class Module1
         return _First;
     }
 
-    internal static unsafe sbyte CtypeToUpper(std.dt* _This, sbyte _Ch)
+    internal static unsafe sbyte CtypeToUpper(std.ctype_char* _This, sbyte _Ch)
     {
         return (sbyte)Module1._Toupper((byte)_Ch, (_Ctypevec*)((byte*)_This+8));
     }
 
-    internal static unsafe sbyte* CtypeToUpper(std.dt* _This, sbyte* _First, sbyte* _Last)
+    internal static unsafe sbyte* CtypeToUpper(std.ctype_char* _This, sbyte* _First, sbyte* _Last)
     {
         if (_First != _Last)
         {
-          std.dt* _Ptr;
-          _Ptr = (std.dt*)((byte*)_This+8);
+          std.ctype_char* _Ptr;
+          _Ptr = (std.ctype_char*)((byte*)_This+8);
           do
           {
             *_First = (sbyte)Module1._Toupper((byte)(*_First), (_Ctypevec*)_Ptr);
@@ -500,39 +500,39 @@ internal partial class Module1
         return _First;
     }
 
-    internal static unsafe sbyte CtypeWiden(std.dt* _This, sbyte _Byte)
+    internal static unsafe sbyte CtypeWiden(std.ctype_char* _This, sbyte _Byte)
     {
         return _Byte; 
     }
 
-    internal static unsafe sbyte CtypeNarrow(std.dt* _This, sbyte _Ch, sbyte __unnamed001)
+    internal static unsafe sbyte CtypeNarrow(std.ctype_char* _This, sbyte _Ch, sbyte __unnamed001)
     {
         return _Ch; 
     }
 
     [return :System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static unsafe bool WideCtypeIs(std.du* _This, short _Maskval, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U2)] char _Ch)
+    internal static unsafe bool WideCtypeIs(std.ctype_wchar_t* _This, short _Maskval, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U2)] char _Ch)
     {
         return (Module1._Getwctype(_Ch, (_Ctypevec*)((byte*)_This + 8)) & _Maskval) != 0; 
     }
 
-    internal static unsafe char* WideCtypeIs(std.du* _This, char* _First, char* _Last, short* _Dest)
+    internal static unsafe char* WideCtypeIs(std.ctype_wchar_t* _This, char* _First, char* _Last, short* _Dest)
     {
         return Module1._Getwctypes(_First, _Last, _Dest, (_Ctypevec*)((byte*)_This+8)); 
     }
 
     [return :System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U2)]
-    internal static unsafe char WideCtypeToLower(std.du* _This, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U2)] char _Ch)
+    internal static unsafe char WideCtypeToLower(std.ctype_wchar_t* _This, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U2)] char _Ch)
     {
         return Module1._Towlower(_Ch, (_Ctypevec*)((byte*)_This+8)); 
     }
 
-    internal static unsafe char* WideCtypeToLower(std.du* _This, char* _First, char* _Last)
+    internal static unsafe char* WideCtypeToLower(std.ctype_wchar_t* _This, char* _First, char* _Last)
     {
         if (_First != _Last)
         {
-          std.du* _Ptr;
-          _Ptr = (std.du*)((byte*)_This+8);
+          std.ctype_wchar_t* _Ptr;
+          _Ptr = (std.ctype_wchar_t*)((byte*)_This+8);
           do
           {
             *_First = Module1._Towlower(*_First, (_Ctypevec*)_Ptr);
@@ -544,17 +544,17 @@ internal partial class Module1
     }
 
     [return :System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U2)]
-    internal static unsafe char WideCtypeToUpper(std.du* _This, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U2)] char _Ch)
+    internal static unsafe char WideCtypeToUpper(std.ctype_wchar_t* _This, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U2)] char _Ch)
     {
         return Module1._Towupper(_Ch, (_Ctypevec*)((byte*)_This + 8));
     }
 
-    internal static unsafe char* WideCtypeToUpper(std.du* _This, char* _First, char* _Last)
+    internal static unsafe char* WideCtypeToUpper(std.ctype_wchar_t* _This, char* _First, char* _Last)
     {
         if (_First != _Last)
         {
-          std.du* _Ptr;
-          _Ptr = (std.du*)((byte*)_This+8);
+          std.ctype_wchar_t* _Ptr;
+          _Ptr = (std.ctype_wchar_t*)((byte*)_This+8);
           do
           {
             *_First = Module1._Towupper(*_First, (_Ctypevec*)_Ptr);
@@ -566,27 +566,27 @@ internal partial class Module1
     }
 
     [return :System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static unsafe bool UShortCtypeIs(std.dv* _This, short _Maskval, ushort _Ch)
+    internal static unsafe bool UShortCtypeIs(std.ctype_ushort* _This, short _Maskval, ushort _Ch)
     {
         return (Module1._Getwctype((char)_Ch, (_Ctypevec*)((byte*)_This + 8)) & _Maskval) != 0; 
     }
 
-    internal static unsafe ushort* UShortCtypeIs(std.dv* _This, ushort* _First, ushort* _Last, short* _Dest)
+    internal static unsafe ushort* UShortCtypeIs(std.ctype_ushort* _This, ushort* _First, ushort* _Last, short* _Dest)
     {
         return ((ushort*)(Module1._Getwctypes((char*)_First, (char*)_Last, _Dest, (_Ctypevec*)((byte*)_This+8)))); 
     }
 
-    internal static unsafe ushort UShortCtypeToLower(std.dv* _This, ushort _Ch)
+    internal static unsafe ushort UShortCtypeToLower(std.ctype_ushort* _This, ushort _Ch)
     {
         return Module1._Towlower((char)_Ch, (_Ctypevec*)((byte*)_This+8)); 
     }
 
-    internal static unsafe ushort* UShortCtypeToLower(std.dv* _This, ushort* _First, ushort* _Last)
+    internal static unsafe ushort* UShortCtypeToLower(std.ctype_ushort* _This, ushort* _First, ushort* _Last)
     {
         if (_First != _Last)
         {
-          std.dv* _Ptr;
-          _Ptr = (std.dv*)((byte*)_This+8);
+          std.ctype_ushort* _Ptr;
+          _Ptr = (std.ctype_ushort*)((byte*)_This+8);
           do
           {
             *((char*)_First) = Module1._Towlower((char)(*_First), (_Ctypevec*)_Ptr);
@@ -597,17 +597,17 @@ internal partial class Module1
         return _First;
     }
 
-    internal static unsafe ushort UShortCtypeToUpper(std.dv* _This, ushort _Ch)
+    internal static unsafe ushort UShortCtypeToUpper(std.ctype_ushort* _This, ushort _Ch)
     {
         return Module1._Towupper((char)_Ch, (_Ctypevec*)((byte*)_This+8)); 
     }
 
-    internal static unsafe ushort* UShortCtypeToUpper(std.dv* _This, ushort* _First, ushort* _Last)
+    internal static unsafe ushort* UShortCtypeToUpper(std.ctype_ushort* _This, ushort* _First, ushort* _Last)
     {
         if (_First != _Last)
         {
-          std.dv* _Ptr;
-          _Ptr = (std.dv*)((byte*)_This+8);
+          std.ctype_ushort* _Ptr;
+          _Ptr = (std.ctype_ushort*)((byte*)_This+8);
           do
           {
             *((char*)_First) = Module1._Towupper((char)(*_First), (_Ctypevec*)_Ptr);
@@ -682,23 +682,23 @@ internal partial class Module1
         return Math.Sqrt(_Left); 
     }
 
-    internal static unsafe std.ee* ConstructComplex(std.ee* _This, double* _Realval, double* _Imagval)
+    internal static unsafe std.complex_double* ConstructComplex(std.complex_double* _This, double* _Realval, double* _Imagval)
     {
         *((double*)_This) = *_Realval;
         *((double*)((byte*)_This + 8)) = *_Imagval;
         return _This; 
     }
 
-    internal static unsafe std.ee* AddComplex(std.ee* _This, std.ee* _Right)
+    internal static unsafe std.complex_double* AddComplex(std.complex_double* _This, std.complex_double* _Right)
     {
         *((double*)_This) = *((double*)_Right) + *((double*)_This);
         *((double*)((byte*)_This + 8)) = *((double*)((byte*)_Right + 8)) + *((double*)((byte*)_This+8)); 
         return _This; 
     }
 
-    internal static unsafe std.ee* MultiplyComplex(std.ee* _This, std.ee* _Right)
+    internal static unsafe std.complex_double* MultiplyComplex(std.complex_double* _This, std.complex_double* _Right)
     {
-        Module1.MultiplyComplexBase((std.er*)_This, _Right); 
+        Module1.MultiplyComplexBase((std._Complex_base_double*)_This, _Right); 
         return _This; 
     }
 
@@ -1117,7 +1117,7 @@ internal partial class Module1
         return 0;
     }
 
-    internal static unsafe std.ef* ConstructYarn(std.ef* _This, sbyte* _Right)
+    internal static unsafe std._Yarn_char* ConstructYarn(std._Yarn_char* _This, sbyte* _Right)
     {
         *((int*)((byte*)_This + 0)) = 0;
         *((sbyte*)((byte*)_This + 4)) = (sbyte)0;
@@ -1129,7 +1129,7 @@ internal partial class Module1
     /// Frees the heap string at offset 0, if there is one, and leaves the pointer null, so a second
     /// call does nothing.
     /// </summary>
-    internal static unsafe void TidyYarn(std.ef* _This)
+    internal static unsafe void TidyYarn(std._Yarn_char* _This)
     {
         uint _Ptr;
         _Ptr = (uint)(*((int*)((byte*)_This + 0)));
@@ -1144,7 +1144,7 @@ internal partial class Module1
     /// With no heap string it returns the inline byte at offset 4. ConstructYarn sets that byte to
     /// 0, which gives an empty string.
     /// </summary>
-    internal static unsafe sbyte* YarnCStr(std.ef* _This)
+    internal static unsafe sbyte* YarnCStr(std._Yarn_char* _This)
     {
         uint _Ptr;
         _Ptr = (uint)(*((int*)((byte*)_This + 0)));
@@ -1160,12 +1160,12 @@ internal partial class Module1
         return (sbyte*)(result);
     }
 
-    internal static unsafe void NarrowLock(std.ei* _This)
+    internal static unsafe void NarrowLock(std.basic_streambuf_char* _This)
     {
         Module1._Mtxlock((std._Mutex*)((byte*)_This + 4)); 
     }
 
-    internal static unsafe void NarrowUnlock(std.ei* _This)
+    internal static unsafe void NarrowUnlock(std.basic_streambuf_char* _This)
     {
         Module1._Mtxunlock((std._Mutex*)((byte*)_This + 4)); 
     }
@@ -1174,27 +1174,27 @@ internal partial class Module1
     /// These stream-buffer members always report failure: -1 for reads and writes, no characters
     /// available, and a seek position taken from BadOffset with a zero state.
     /// </summary>
-    internal static unsafe int NarrowOverflow(std.ei* _This, int __unnamed001)
+    internal static unsafe int NarrowOverflow(std.basic_streambuf_char* _This, int __unnamed001)
     {
         return -1; 
     }
 
-    internal static unsafe int NarrowPbackfail(std.ei* _This, int __unnamed001)
+    internal static unsafe int NarrowPbackfail(std.basic_streambuf_char* _This, int __unnamed001)
     {
         return -1; 
     }
 
-    internal static unsafe long NarrowShowmanyc(std.ei* _This)
+    internal static unsafe long NarrowShowmanyc(std.basic_streambuf_char* _This)
     {
         return 0L; 
     }
 
-    internal static unsafe int NarrowUnderflow(std.ei* _This)
+    internal static unsafe int NarrowUnderflow(std.basic_streambuf_char* _This)
     {
         return -1; 
     }
 
-    internal static unsafe std.ep* NarrowSeekoff(std.ei* _This, std.ep* __unnamed001, long __unnamed002, int __unnamed003, int __unnamed004)
+    internal static unsafe std.streampos* NarrowSeekoff(std.basic_streambuf_char* _This, std.streampos* __unnamed001, long __unnamed002, int __unnamed003, int __unnamed004)
     {
         *((long*)((byte*)__unnamed001 + 0)) = Module1.BadOffset;
         *((long*)((byte*)__unnamed001 + 8)) = 0L;
@@ -1202,7 +1202,7 @@ internal partial class Module1
         return __unnamed001; 
     }
 
-    internal static unsafe std.ep* NarrowSeekpos(std.ei* _This, std.ep* __unnamed001, std.ep __unnamed002, int __unnamed003)
+    internal static unsafe std.streampos* NarrowSeekpos(std.basic_streambuf_char* _This, std.streampos* __unnamed001, std.streampos __unnamed002, int __unnamed003)
     {
         *((long*)((byte*)__unnamed001 + 0)) = Module1.BadOffset;
         *((long*)((byte*)__unnamed001 + 8)) = 0L;
@@ -1210,25 +1210,25 @@ internal partial class Module1
         return __unnamed001; 
     }
 
-    internal static unsafe std.ei* NarrowSetbuf(std.ei* _This, sbyte* __unnamed001, long __unnamed002)
+    internal static unsafe std.basic_streambuf_char* NarrowSetbuf(std.basic_streambuf_char* _This, sbyte* __unnamed001, long __unnamed002)
     {
         return _This; 
     }
 
-    internal static unsafe int NarrowSync(std.ei* _This)
+    internal static unsafe int NarrowSync(std.basic_streambuf_char* _This)
     {
         return 0; 
     }
 
-    internal static unsafe void NarrowImbue(std.ei* _This, std.locale* __unnamed001)
+    internal static unsafe void NarrowImbue(std.basic_streambuf_char* _This, std.locale* __unnamed001)
     {}
 
-    internal static unsafe void WideLock(std.el* _This)
+    internal static unsafe void WideLock(std.basic_streambuf_wchar_t* _This)
     {
         Module1._Mtxlock((std._Mutex*)((byte*)_This + 4)); 
     }
 
-    internal static unsafe void WideUnlock(std.el* _This)
+    internal static unsafe void WideUnlock(std.basic_streambuf_wchar_t* _This)
     {
         Module1._Mtxunlock((std._Mutex*)((byte*)_This + 4)); 
     }
@@ -1236,27 +1236,27 @@ internal partial class Module1
     /// <summary>
     /// The wide and ushort variants report the same failures, with ushort.MaxValue as end of file.
     /// </summary>
-    internal static unsafe ushort WideOverflow(std.el* _This, ushort __unnamed001)
+    internal static unsafe ushort WideOverflow(std.basic_streambuf_wchar_t* _This, ushort __unnamed001)
     {
         return ushort.MaxValue; 
     }
 
-    internal static unsafe ushort WidePbackfail(std.el* _This, ushort __unnamed001)
+    internal static unsafe ushort WidePbackfail(std.basic_streambuf_wchar_t* _This, ushort __unnamed001)
     {
         return ushort.MaxValue; 
     }
 
-    internal static unsafe long WideShowmanyc(std.el* _This)
+    internal static unsafe long WideShowmanyc(std.basic_streambuf_wchar_t* _This)
     {
         return 0L; 
     }
 
-    internal static unsafe ushort WideUnderflow(std.el* _This)
+    internal static unsafe ushort WideUnderflow(std.basic_streambuf_wchar_t* _This)
     {
         return ushort.MaxValue; 
     }
 
-    internal static unsafe std.ep* WideSeekoff(std.el* _This, std.ep* __unnamed001, long __unnamed002, int __unnamed003, int __unnamed004)
+    internal static unsafe std.streampos* WideSeekoff(std.basic_streambuf_wchar_t* _This, std.streampos* __unnamed001, long __unnamed002, int __unnamed003, int __unnamed004)
     {
         *((long*)((byte*)__unnamed001 + 0)) = Module1.BadOffset;
         *((long*)((byte*)__unnamed001 + 8)) = 0L;
@@ -1264,7 +1264,7 @@ internal partial class Module1
         return __unnamed001; 
     }
 
-    internal static unsafe std.ep* WideSeekpos(std.el* _This, std.ep* __unnamed001, std.ep __unnamed002, int __unnamed003)
+    internal static unsafe std.streampos* WideSeekpos(std.basic_streambuf_wchar_t* _This, std.streampos* __unnamed001, std.streampos __unnamed002, int __unnamed003)
     {
         *((long*)((byte*)__unnamed001 + 0)) = Module1.BadOffset;
         *((long*)((byte*)__unnamed001 + 8)) = 0L;
@@ -1272,50 +1272,50 @@ internal partial class Module1
         return __unnamed001; 
     }
 
-    internal static unsafe std.el* WideSetbuf(std.el* _This, char* __unnamed001, long __unnamed002)
+    internal static unsafe std.basic_streambuf_wchar_t* WideSetbuf(std.basic_streambuf_wchar_t* _This, char* __unnamed001, long __unnamed002)
     {
         return _This; 
     }
 
-    internal static unsafe int WideSync(std.el* _This)
+    internal static unsafe int WideSync(std.basic_streambuf_wchar_t* _This)
     {
         return 0; 
     }
 
-    internal static unsafe void WideImbue(std.el* _This, std.locale* __unnamed001)
+    internal static unsafe void WideImbue(std.basic_streambuf_wchar_t* _This, std.locale* __unnamed001)
     {}
 
-    internal static unsafe void UShortLock(std.eo* _This)
+    internal static unsafe void UShortLock(std.basic_streambuf_ushort* _This)
     {
         Module1._Mtxlock((std._Mutex*)((byte*)_This+4)); 
     }
 
-    internal static unsafe void UShortUnlock(std.eo* _This)
+    internal static unsafe void UShortUnlock(std.basic_streambuf_ushort* _This)
     {
         Module1._Mtxunlock((std._Mutex*)((byte*)_This + 4)); 
     }
 
-    internal static unsafe ushort UShortOverflow(std.eo* _This, ushort __unnamed001)
+    internal static unsafe ushort UShortOverflow(std.basic_streambuf_ushort* _This, ushort __unnamed001)
     {
         return ushort.MaxValue; 
     }
 
-    internal static unsafe ushort UShortPbackfail(std.eo* _This, ushort __unnamed001)
+    internal static unsafe ushort UShortPbackfail(std.basic_streambuf_ushort* _This, ushort __unnamed001)
     {
         return ushort.MaxValue; 
     }
 
-    internal static unsafe long UShortShowmanyc(std.eo* _This)
+    internal static unsafe long UShortShowmanyc(std.basic_streambuf_ushort* _This)
     {
         return 0L; 
     }
 
-    internal static unsafe ushort UShortUnderflow(std.eo* _This)
+    internal static unsafe ushort UShortUnderflow(std.basic_streambuf_ushort* _This)
     {
         return ushort.MaxValue; 
     }
 
-    internal static unsafe std.ep* UShortSeekoff(std.eo* _This, std.ep* __unnamed001, long __unnamed002, int __unnamed003, int __unnamed004)
+    internal static unsafe std.streampos* UShortSeekoff(std.basic_streambuf_ushort* _This, std.streampos* __unnamed001, long __unnamed002, int __unnamed003, int __unnamed004)
     {
         *((long*)((byte*)__unnamed001 + 0)) = Module1.BadOffset;
         *((long*)((byte*)__unnamed001 + 8)) = 0L;
@@ -1323,7 +1323,7 @@ internal partial class Module1
         return __unnamed001; 
     }
 
-    internal static unsafe std.ep* UShortSeekpos(std.eo* _This, std.ep* __unnamed001, std.ep __unnamed002, int __unnamed003)
+    internal static unsafe std.streampos* UShortSeekpos(std.basic_streambuf_ushort* _This, std.streampos* __unnamed001, std.streampos __unnamed002, int __unnamed003)
     {
         *((long*)((byte*)__unnamed001 + 0)) = Module1.BadOffset;
         *((long*)((byte*)__unnamed001 + 8)) = 0L;
@@ -1331,17 +1331,17 @@ internal partial class Module1
         return __unnamed001; 
     }
 
-    internal static unsafe std.eo* UShortSetbuf(std.eo* _This, ushort* __unnamed001, long __unnamed002)
+    internal static unsafe std.basic_streambuf_ushort* UShortSetbuf(std.basic_streambuf_ushort* _This, ushort* __unnamed001, long __unnamed002)
     {
         return _This; 
     }
 
-    internal static unsafe int UShortSync(std.eo* _This)
+    internal static unsafe int UShortSync(std.basic_streambuf_ushort* _This)
     {
         return 0; 
     }
 
-    internal static unsafe void UShortImbue(std.eo* _This, std.locale* __unnamed001)
+    internal static unsafe void UShortImbue(std.basic_streambuf_ushort* _This, std.locale* __unnamed001)
     {}
 
     /// <summary>
@@ -1349,7 +1349,7 @@ internal partial class Module1
     /// AssignWideString starts from a known state.
     /// </summary>
     [System.Runtime.CompilerServices.SpecialName]
-    internal static unsafe std.ea* CopyWideString(std.ea* _This, std.ea* _Right)
+    internal static unsafe std.wstring* CopyWideString(std.wstring* _This, std.wstring* _Right)
     {
         *((int*)((byte*)_This + 20)) = 7;
         *((int*)((byte*)_This + 16)) = 0;
@@ -1358,7 +1358,7 @@ internal partial class Module1
         return _This; 
     }
 
-    internal static unsafe void TidyWideString(std.ea* _This)
+    internal static unsafe void TidyWideString(std.wstring* _This)
     {
         // A capacity of 8 or more means the characters live on the heap, pointed to from offset 0.
         // Up to 7 they sit inline in the object, with room for the terminator.
@@ -1371,14 +1371,14 @@ internal partial class Module1
         *((short*)((byte*)_This + 0)) = (short) 0;
     }
 
-    internal static unsafe std.er* ConstructComplexBase(std.er* _This, double* _Realval, double* _Imagval)
+    internal static unsafe std._Complex_base_double* ConstructComplexBase(std._Complex_base_double* _This, double* _Realval, double* _Imagval)
     {
         *((double*)((byte*)_This + 0)) = *_Realval;
         *((double*)((byte*)_This + 8)) = *_Imagval;
         return _This; 
     }
 
-    internal static unsafe double ComplexReal(std.er* _This, double* _Right)
+    internal static unsafe double ComplexReal(std._Complex_base_double* _This, double* _Right)
     {
         double _Local;
         _Local = *_Right;
@@ -1386,7 +1386,7 @@ internal partial class Module1
         return _Local; 
     }
 
-    internal static unsafe double ComplexImag(std.er* _This, double* _Right)
+    internal static unsafe double ComplexImag(std._Complex_base_double* _This, double* _Right)
     {
         double _Local;
         _Local = *_Right;
@@ -1394,12 +1394,12 @@ internal partial class Module1
         return _Local;
     }
 
-    internal static unsafe double ComplexReal(std.er* _This)
+    internal static unsafe double ComplexReal(std._Complex_base_double* _This)
     {
         return *((double*)((byte*)_This+0));
     }
 
-    internal static unsafe double ComplexImag(std.er* _This)
+    internal static unsafe double ComplexImag(std._Complex_base_double* _This)
     {
         return *((double*)((byte*)_This+8));
     }
@@ -1410,7 +1410,7 @@ internal partial class Module1
         return _This; 
     }
 
-    internal static unsafe void DestroyYarn(std.ef* _This)
+    internal static unsafe void DestroyYarn(std._Yarn_char* _This)
     {
         uint _Ptr;
         _Ptr = (uint)(*((int*)((byte*)_This + 0)));
@@ -1421,21 +1421,21 @@ internal partial class Module1
         *((int*)((byte*)_This + 0)) = 0;
     }
 
-    internal static unsafe std.ez* ConstructStringVal(std.ez* _This, std.ev* _Al)
+    internal static unsafe std._String_val_wchar_t* ConstructStringVal(std._String_val_wchar_t* _This, std.allocator_wchar_t* _Al)
     {
       return _This; 
     }
 
-    internal static unsafe void DestroyStringVal(std.ez* _This)
+    internal static unsafe void DestroyStringVal(std._String_val_wchar_t* _This)
     {}
 
     [System.Runtime.CompilerServices.SpecialName]
-    internal static unsafe std.ev* AssignAllocator(std.ev* _This, std.ev* __unnamed001)
+    internal static unsafe std.allocator_wchar_t* AssignAllocator(std.allocator_wchar_t* _This, std.allocator_wchar_t* __unnamed001)
     {
       return _This; 
     }
 
-    internal static unsafe std.ep* ConstructStreamPos(std.ep* _This, long _Off)
+    internal static unsafe std.streampos* ConstructStreamPos(std.streampos* _This, long _Off)
     {
         *((long*)((byte*)_This + 0)) = _Off;
         *((long*)((byte*)_This + 8)) = 0L;
@@ -1443,7 +1443,7 @@ internal partial class Module1
         return _This; 
     }
 
-    internal static unsafe uint WideStringSize(std.ea* _This)
+    internal static unsafe uint WideStringSize(std.wstring* _This)
     {
         return (uint)(*((int*)((byte*)_This + 16)));
     }
@@ -1452,7 +1452,7 @@ internal partial class Module1
     /// Stores the new size and writes the terminator at that index, so _Newsize must not exceed the
     /// capacity at offset 20.
     /// </summary>
-    internal static unsafe void WideStringEos(std.ea* _This, uint _Newsize)
+    internal static unsafe void WideStringEos(std.wstring* _This, uint _Newsize)
     {
         *((int*)((byte*)_This + 16)) = (int)_Newsize;
         char* _Myptr;
@@ -1467,12 +1467,12 @@ internal partial class Module1
         *((short*)(_Myptr + _Newsize)) = 0; 
     }
 
-    internal static unsafe void DeallocateWideChars(std.ev* _This, char* _Ptr, uint __unnamed001)
+    internal static unsafe void DeallocateWideChars(std.allocator_wchar_t* _This, char* _Ptr, uint __unnamed001)
     {
       Module1.delete(_Ptr);
     }
 
-    internal static unsafe uint WideStringMaxSize(std.ea* _This)
+    internal static unsafe uint WideStringMaxSize(std.wstring* _This)
     {
         return 2147483646u; 
     }

@@ -305,7 +305,7 @@ internal partial class Module1
         return _Last;
     }
 
-    internal static unsafe void MultiplyComplexBase(std.er* _Left, std.ee* _Right)
+    internal static unsafe void MultiplyComplexBase(std._Complex_base_double* _Left, std.complex_double* _Right)
     {
         double* _L = (double*)_Left;
         double* _R = (double*)_Right;
@@ -318,7 +318,7 @@ internal partial class Module1
     /// Yarn assignment: frees the old string, then keeps a malloc'd copy of the new one, or none
     /// for null.
     /// </summary>
-    internal static unsafe void AssignYarn(std.ef* _This, sbyte* _Right)
+    internal static unsafe void AssignYarn(std._Yarn_char* _This, sbyte* _Right)
     {
         Module1.TidyYarn(_This);
         if (_Right != null)
@@ -341,7 +341,7 @@ internal partial class Module1
     /// Wide string assignment of _Count chars at most of _Right, from _Pos on. A capacity of 8 or
     /// more keeps the chars on the heap, the whole pointer written at 0.
     /// </summary>
-    internal static unsafe void AssignWideString(std.ea* _This, std.ea* _Right, uint _Pos, uint _Count)
+    internal static unsafe void AssignWideString(std.wstring* _This, std.wstring* _Right, uint _Pos, uint _Count)
     {
         uint _Size = Module1.WideStringSize(_Right);
         if (_Pos > _Size)

@@ -24,33 +24,33 @@ namespace std
     }
 
     [StructLayout(LayoutKind.Sequential, Size = 1)] internal struct codecvt_base { }
-    [StructLayout(LayoutKind.Sequential, Size = 1)] internal struct dr { }
-    [StructLayout(LayoutKind.Sequential, Size = 1)] internal struct ds { }
+    [StructLayout(LayoutKind.Sequential, Size = 1)] internal struct codecvt_wchar_t { }
+    [StructLayout(LayoutKind.Sequential, Size = 1)] internal struct codecvt_ushort { }
     // The ctype facets: a _Ctypevec at 8.
-    [StructLayout(LayoutKind.Sequential, Size = 24)] internal struct dt { }
-    [StructLayout(LayoutKind.Sequential, Size = 24)] internal struct du { }
-    [StructLayout(LayoutKind.Sequential, Size = 24)] internal struct dv { }
+    [StructLayout(LayoutKind.Sequential, Size = 24)] internal struct ctype_char { }
+    [StructLayout(LayoutKind.Sequential, Size = 24)] internal struct ctype_wchar_t { }
+    [StructLayout(LayoutKind.Sequential, Size = 24)] internal struct ctype_ushort { }
     // Categories are told apart by address alone.
     [StructLayout(LayoutKind.Sequential, Size = 1)] internal struct error_category { }
     // Value at 0, category pointer at 4.
     [StructLayout(LayoutKind.Sequential, Size = 12)] internal struct error_code { }
     [StructLayout(LayoutKind.Sequential, Size = 12)] internal struct error_condition { }
     // Complex numbers: real part at 0, imaginary at 8.
-    [StructLayout(LayoutKind.Sequential, Size = 16)] internal struct ee { }
-    [StructLayout(LayoutKind.Sequential, Size = 16)] internal struct er { }
+    [StructLayout(LayoutKind.Sequential, Size = 16)] internal struct complex_double { }
+    [StructLayout(LayoutKind.Sequential, Size = 16)] internal struct _Complex_base_double { }
     // Yarn: heap string pointer (int) at 0, inline empty string at 4.
-    [StructLayout(LayoutKind.Sequential, Size = 8)] internal struct ef { }
+    [StructLayout(LayoutKind.Sequential, Size = 8)] internal struct _Yarn_char { }
     // Stream buffers: a _Mutex at 4.
-    [StructLayout(LayoutKind.Sequential, Size = 12)] internal struct ei { }
-    [StructLayout(LayoutKind.Sequential, Size = 12)] internal struct el { }
-    [StructLayout(LayoutKind.Sequential, Size = 12)] internal struct eo { }
+    [StructLayout(LayoutKind.Sequential, Size = 12)] internal struct basic_streambuf_char { }
+    [StructLayout(LayoutKind.Sequential, Size = 12)] internal struct basic_streambuf_wchar_t { }
+    [StructLayout(LayoutKind.Sequential, Size = 12)] internal struct basic_streambuf_ushort { }
     // Stream position: offset at 0, state at 8, conversion state at 16.
-    [StructLayout(LayoutKind.Sequential, Size = 24)] internal struct ep { }
+    [StructLayout(LayoutKind.Sequential, Size = 24)] internal struct streampos { }
     // Wide string: chars inline (capacity below 8) or heap pointer at 0, size at 16, capacity at 20.
-    [StructLayout(LayoutKind.Sequential, Size = 24)] internal struct ea { }
+    [StructLayout(LayoutKind.Sequential, Size = 24)] internal struct wstring { }
     [StructLayout(LayoutKind.Sequential, Size = 1)] internal struct et { }
-    [StructLayout(LayoutKind.Sequential, Size = 1)] internal struct ev { }
-    [StructLayout(LayoutKind.Sequential, Size = 1)] internal struct ez { }
+    [StructLayout(LayoutKind.Sequential, Size = 1)] internal struct allocator_wchar_t { }
+    [StructLayout(LayoutKind.Sequential, Size = 1)] internal struct _String_val_wchar_t { }
 }
 
 namespace vc_attributes

@@ -16,7 +16,7 @@ public unsafe class RuntimeHelperTests
     static int Message(std.exception* e) => *(int*)((byte*)e + 4);
     static byte Owned(std.exception* e) => *((byte*)e + 8);
 
-    static string WideText(std.ea* s) =>
+    static string WideText(std.wstring* s) =>
         new string(*(uint*)((byte*)s + 20) >= 8 ? *(char**)s : (char*)s, 0, (int)Module1.WideStringSize(s));
 
     [Fact]
@@ -54,7 +54,7 @@ public unsafe class RuntimeHelperTests
     [Fact]
     public void YarnKeepsItsTextUntilTidied()
     {
-        var y = stackalloc std.ef[2];
+        var y = stackalloc std._Yarn_char[2];
         Module1.ConstructYarn(&y[0], Text("C"));
         Assert.Equal("C", new string(Module1.YarnCStr(&y[0])));
         Module1.TidyYarn(&y[0]);
@@ -66,7 +66,7 @@ public unsafe class RuntimeHelperTests
     [Fact]
     public void WideStringsShortInlineAndLongOnTheHeap()
     {
-        var s = stackalloc std.ea[4];
+        var s = stackalloc std.wstring[4];
         Module1.TidyWideString(&s[0]);
         for (int i = 0; i < 3; i++) ((char*)&s[0])[i] = "abc"[i];
         Module1.WideStringEos(&s[0], 3);
@@ -92,23 +92,23 @@ public unsafe class RuntimeHelperTests
     public void CtypeCaseChangesAndClasses()
     {
         var facets = stackalloc byte[48];
-        var dt = (std.dt*)facets;
-        var du = (std.du*)(facets + 24);
-        Assert.Equal((sbyte)'a', Module1.CtypeToLower(dt, (sbyte)'A'));
-        Assert.Equal((sbyte)'Q', Module1.CtypeToUpper(dt, (sbyte)'q'));
+        var narrow = (std.ctype_char*)facets;
+        var wide = (std.ctype_wchar_t*)(facets + 24);
+        Assert.Equal((sbyte)'a', Module1.CtypeToLower(narrow, (sbyte)'A'));
+        Assert.Equal((sbyte)'Q', Module1.CtypeToUpper(narrow, (sbyte)'q'));
         var text = stackalloc sbyte[4] { (sbyte)'H', (sbyte)'i', (sbyte)'1', (sbyte)'!' };
-        Assert.True(Module1.CtypeToUpper(dt, text, text + 4) == text + 4);
+        Assert.True(Module1.CtypeToUpper(narrow, text, text + 4) == text + 4);
         Assert.Equal("HI1!", new string(text, 0, 4));
-        Module1.CtypeToLower(dt, text, text + 4);
+        Module1.CtypeToLower(narrow, text, text + 4);
         Assert.Equal("hi1!", new string(text, 0, 4));
 
-        Assert.True(Module1.WideCtypeIs(du, 0x100, 'x'));
-        Assert.False(Module1.WideCtypeIs(du, 0x4, 'x'));
+        Assert.True(Module1.WideCtypeIs(wide, 0x100, 'x'));
+        Assert.False(Module1.WideCtypeIs(wide, 0x4, 'x'));
         var chars = stackalloc char[3] { 'A', '1', ' ' };
         var masks = stackalloc short[3];
-        Assert.True(Module1.WideCtypeIs(du, chars, chars + 3, masks) == chars + 3);
+        Assert.True(Module1.WideCtypeIs(wide, chars, chars + 3, masks) == chars + 3);
         Assert.Equal(new short[] { 0x181, 0x84, 0x48 }, new[] { masks[0], masks[1], masks[2] });
-        Assert.Equal('Q', Module1.WideCtypeToUpper(du, 'q'));
+        Assert.Equal('Q', Module1.WideCtypeToUpper(wide, 'q'));
     }
 
     [Fact]
@@ -167,11 +167,11 @@ public unsafe class RuntimeHelperTests
     public void ComplexMultiplyThenAdd()
     {
         var v = stackalloc double[4] { 1, 2, 3, 4 };
-        var a = (std.ee*)v;
-        var b = (std.ee*)(v + 2);
+        var a = (std.complex_double*)v;
+        var b = (std.complex_double*)(v + 2);
         Module1.MultiplyComplex(a, b);
-        Assert.Equal(-5.0, Module1.ComplexReal((std.er*)a));
-        Assert.Equal(10.0, Module1.ComplexImag((std.er*)a));
+        Assert.Equal(-5.0, Module1.ComplexReal((std._Complex_base_double*)a));
+        Assert.Equal(10.0, Module1.ComplexImag((std._Complex_base_double*)a));
         Module1.AddComplex(a, b);
         Assert.Equal(-2.0, v[0]);
         Assert.Equal(14.0, v[1]);
@@ -184,7 +184,7 @@ public unsafe class RuntimeHelperTests
         Assert.Equal(Module1.WideEof(), Module1.WideOverflow(null, 'a'));
         Assert.Equal(Module1.UShortEof(), Module1.UShortPbackfail(null, 1));
         var pos = stackalloc long[3] { 5, 5, 5 };
-        Module1.WideSeekoff(null, (std.ep*)pos, 10, 0, 0);
+        Module1.WideSeekoff(null, (std.streampos*)pos, 10, 0, 0);
         Assert.Equal(new long[] { -1, 0, 0 }, new[] { pos[0], pos[1], pos[2] });
     }
 
