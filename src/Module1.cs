@@ -252,12 +252,12 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// 65535 is the end-of-file marker, so that code unit cannot be told apart from end of file by
-    /// value.
+    /// ushort.MaxValue is the end-of-file marker, so that code unit cannot be told apart from end of
+    /// file by value.
     /// </summary>
     internal static ushort WideEof()
     {
-        return 65535; 
+        return ushort.MaxValue; 
     }
 
     internal static unsafe ushort UShortToCharType(ushort* _Meta)
@@ -278,7 +278,7 @@ internal partial class Module1
 
     internal static ushort UShortEof()
     {
-        return 65535; 
+        return ushort.MaxValue; 
     }
 
     internal static unsafe sbyte NarrowToCharType(int* _Meta)
@@ -371,7 +371,7 @@ internal partial class Module1
         }
         _Refs = (uint)(*((int*)((byte*)_Facptr+4)));
         // The count stops at uint.MaxValue instead of wrapping to zero.
-        if (_Refs < 4294967295u)
+        if (_Refs < uint.MaxValue)
         {
           *((int*)((byte*)_Facptr+4)) = (int)(_Refs + 1);
         }
@@ -732,7 +732,7 @@ internal partial class Module1
         double d;
         double _Arg;
         // One full turn per 24 units of x + fas, so x = 6 with fas = 0 gives a quarter turn.
-        _Arg = (x + fas) * 2.0d * 3.141592653589793d / 24.0d;
+        _Arg = (x + fas) * 2.0d * Math.PI / 24.0d;
         d = Math.Tan(_Arg);
         // The root's sign follows the sine, not the tangent, so the two halves of each period take
         // opposite roots. A sine of exactly zero counts as positive.
@@ -788,7 +788,7 @@ internal partial class Module1
         double _Arg;
         // Same angle as in DailyCurve, but the division by 24 comes first, so the last bits can
         // differ.
-        _Arg = (x + fas) / 24.0d * 2.0d * 3.141592653589793d;
+        _Arg = (x + fas) / 24.0d * 2.0d * Math.PI;
         d = Math.Tan(_Arg);
         if (Math.Sin(_Arg) < 0.0d)
         {
@@ -859,79 +859,79 @@ internal partial class Module1
         double result;
         if (i == 1)
         {
-          result = Math.Sqrt(p / (q * 0.308d * 1000.0d + 156.707d + p * 7.614d) / 3.141592653589793d);
+          result = Math.Sqrt(p / (q * 0.308d * 1000.0d + 156.707d + p * 7.614d) / Math.PI);
         }
         else
         {
           if (i == 2)
           {
-            result = Math.Sqrt(p / (q * 0.28d * 1000.0d + 80.094d + p * 9.722d) / 3.141592653589793d);
+            result = Math.Sqrt(p / (q * 0.28d * 1000.0d + 80.094d + p * 9.722d) / Math.PI);
           }
           else
           {
             if (i == 3)
             {
-              result = Math.Sqrt(p / (q * 0.308d * 1000.0d + 106.034d + p * 8.671d) / 3.141592653589793d);
+              result = Math.Sqrt(p / (q * 0.308d * 1000.0d + 106.034d + p * 8.671d) / Math.PI);
             }
             else
             {
               if (i == 4)
               {
-                result = Math.Sqrt(p / (q * 0.285d * 1000.0d + 98.817d + p * 9.852d) / 3.141592653589793d);
+                result = Math.Sqrt(p / (q * 0.285d * 1000.0d + 98.817d + p * 9.852d) / Math.PI);
               }
               else
               {
                 if (i == 5)
                 {
-                  result = Math.Sqrt(p / (q * 0.386d * 1000.0d + 110.296d + p * 5.809d) / 3.141592653589793d);
+                  result = Math.Sqrt(p / (q * 0.386d * 1000.0d + 110.296d + p * 5.809d) / Math.PI);
                 }
                 else
                 {
                   if (i == 6)
                   {
-                    result = Math.Sqrt(p / (q * 0.31d * 1000.0d + 90.157d + p * 6.401d) / 3.141592653589793d);
+                    result = Math.Sqrt(p / (q * 0.31d * 1000.0d + 90.157d + p * 6.401d) / Math.PI);
                   }
                   else
                   {
                     if(i == 7)
                     {
-                    result = Math.Sqrt(p / (q * 0.291d * 1000.0d + 134.7d + p * 5.383d) / 3.141592653589793d);
+                    result = Math.Sqrt(p / (q * 0.291d * 1000.0d + 134.7d + p * 5.383d) / Math.PI);
                     }
                     else
                     {
                       if(i == 8)
                       {
-                      result = Math.Sqrt(p / (q * 0.407d * 1000.0d + 104.919d + p * 5.12d) / 3.141592653589793d);
+                      result = Math.Sqrt(p / (q * 0.407d * 1000.0d + 104.919d + p * 5.12d) / Math.PI);
                       }
                       else
                       {
                         if(i == 9)
                         {
-                        result = Math.Sqrt(p / (q * 0.312d * 1000.0d + 126.823d + p * 6.26d) / 3.141592653589793d);
+                        result = Math.Sqrt(p / (q * 0.312d * 1000.0d + 126.823d + p * 6.26d) / Math.PI);
                         }
                         else
                         {
                           if(i == 10)
                           {
-                          result = Math.Sqrt(p / (q * 0.208d * 1000.0d + 280.384d + p * 4.463d) / 3.141592653589793d);
+                          result = Math.Sqrt(p / (q * 0.208d * 1000.0d + 280.384d + p * 4.463d) / Math.PI);
                           }
                           else
                           {
                             if(i == 11)
                             {
-                            result = Math.Sqrt(p / (q * 0.446d * 1000.0d + 124.592d + p * 3.945d) / 3.141592653589793d);
+                            result = Math.Sqrt(p / (q * 0.446d * 1000.0d + 124.592d + p * 3.945d) / Math.PI);
                             }
                             else
                             {
                               if(i == 12)
                               {
-                              result = Math.Sqrt(p / (q * 0.296d * 1000.0d + 142.853d + p * 5.96d) / 3.141592653589793d);
+                              result = Math.Sqrt(p / (q * 0.296d * 1000.0d + 142.853d + p * 5.96d) / Math.PI);
                               }
                               else
                               {
                                 if(i == 13)
                                 {
-                                result = Math.Sqrt(p / (q * 0.4d * 1000.0d + 134.172d + p * 4.571d) / 3.141592653589793d);
+                                result = Math.Sqrt(p / (q * 0.4d * 1000.0d + 134.172d + p * 4.571d) / Math.PI);
                                 }
                                 else
                                 {
@@ -941,14 +941,14 @@ internal partial class Module1
                                   // 9078q)/pi)/1000. With p = 0 and q = 0 that is about 0.0718.
                                   // With p = 0, any q above about 1.782 makes the root negative
                                   // and the result NaN.
-                                  result = Math.Sqrt((p * 1000.0d * 0.765d + 16174.0d - q * 9078.0d) / 3.141592653589793d) / 1000.0d;
+                                  result = Math.Sqrt((p * 1000.0d * 0.765d + 16174.0d - q * 9078.0d) / Math.PI) / 1000.0d;
                                   }
                                   else
                                   {
                                   // Any other i, including 0 and negatives, falls back to sqrt(p /
                                   // (1000*q*pi)). Here q = 0 gives infinity for positive p and NaN
                                   // for p = 0.
-                                  result = Math.Sqrt(p / (q * 1000.0d * 3.141592653589793d));
+                                  result = Math.Sqrt(p / (q * 1000.0d * Math.PI));
                                   }
                                 }
                               }
@@ -977,65 +977,65 @@ internal partial class Module1
         double result;
         if (i == 1)
         {
-          result = Math.Sqrt(p / (q * 0.308d * 1000.0d + 156.707d + p * 7.614d) / 3.141592653589793d);
+          result = Math.Sqrt(p / (q * 0.308d * 1000.0d + 156.707d + p * 7.614d) / Math.PI);
         }
         else
         {
           if (i == 2)
           {
-            result = Math.Sqrt(p / (q * 0.28d * 1000.0d + 80.094d + p * 9.722d) / 3.141592653589793d);
+            result = Math.Sqrt(p / (q * 0.28d * 1000.0d + 80.094d + p * 9.722d) / Math.PI);
           }
           else
           {
             if (i == 3)
             {
-              result = Math.Sqrt(p / (q * 0.295d * 1000.0d + 132.251d + p * 6.944d) / 3.141592653589793d);
+              result = Math.Sqrt(p / (q * 0.295d * 1000.0d + 132.251d + p * 6.944d) / Math.PI);
             }
             else
             {
               if (i == 4)
               {
-                result = Math.Sqrt(p / (q * 0.308d * 1000.0d + 106.034d + p * 8.671d) / 3.141592653589793d);
+                result = Math.Sqrt(p / (q * 0.308d * 1000.0d + 106.034d + p * 8.671d) / Math.PI);
               }
               else
               {
                 if (i == 5)
                 {
-                  result = Math.Sqrt(p / (q * 0.285d * 1000.0d + 98.817d + p * 9.852d) / 3.141592653589793d);
+                  result = Math.Sqrt(p / (q * 0.285d * 1000.0d + 98.817d + p * 9.852d) / Math.PI);
                 }
                 else
                 {
                   if (i == 6)
                   {
-                    result = Math.Sqrt(p / (q * 0.301d * 1000.0d + 155.049d + p * 7.093d) / 3.141592653589793d);
+                    result = Math.Sqrt(p / (q * 0.301d * 1000.0d + 155.049d + p * 7.093d) / Math.PI);
                   }
                   else
                   {
                     if(i == 7)
                     {
-                    result = Math.Sqrt(p / (q * 0.386d * 1000.0d + 110.296d + p * 5.809d) / 3.141592653589793d);
+                    result = Math.Sqrt(p / (q * 0.386d * 1000.0d + 110.296d + p * 5.809d) / Math.PI);
                     }
                     else
                     {
                       if(i == 8)
                       {
-                      result = Math.Sqrt(p / (q * 0.31d * 1000.0d + 90.157d + p * 6.401d) / 3.141592653589793d);
+                      result = Math.Sqrt(p / (q * 0.31d * 1000.0d + 90.157d + p * 6.401d) / Math.PI);
                       }
                       else
                       {
                         if(i == 9)
                         {
-                        result = Math.Sqrt(p / (q * 0.291d * 1000.0d + 134.7d + p * 5.383d) / 3.141592653589793d);
+                        result = Math.Sqrt(p / (q * 0.291d * 1000.0d + 134.7d + p * 5.383d) / Math.PI);
                         }
                         else
                         {
                           if(i == 10)
                           {
-                          result = Math.Sqrt(p / (q * 0.407d * 1000.0d + 104.919d + p * 5.12d) / 3.141592653589793d);
+                          result = Math.Sqrt(p / (q * 0.407d * 1000.0d + 104.919d + p * 5.12d) / Math.PI);
                           }
                           else
                           {
-                          result = Math.Sqrt(p / (q * 1000.0d * 3.141592653589793d));
+                          result = Math.Sqrt(p / (q * 1000.0d * Math.PI));
                           }
                         }
                       }
