@@ -184,7 +184,7 @@ internal partial class Module1
             uint _Newsize;
             void* _P;
             // The length plus one for the terminator: "abc" needs 4 bytes.
-            _Newsize = (uint)((int)_S - (int)_Message) + 1;
+            _Newsize = (uint)(_S - _Message) + 1;
             _P = Module1.malloc(_Newsize);
             *((int*)((byte*)_This+4)) = (int)_P;
             // If malloc fails, the null pointer is still stored but the owned flag is not set
@@ -467,11 +467,11 @@ internal partial class Module1
     {
         if (_First != _Last)
         {
-          std.ctype_char* _Ptr;
-          _Ptr = (std.ctype_char*)((byte*)_This+8);
+          _Ctypevec* _Ptr;
+          _Ptr = (_Ctypevec*)((byte*)_This+8);
           do
           {
-            *_First = (sbyte)Module1._Tolower((byte)(*_First), (_Ctypevec*)_Ptr);
+            *_First = (sbyte)Module1._Tolower((byte)(*_First), _Ptr);
             _First++;
           }
           while (_First != _Last);
@@ -488,11 +488,11 @@ internal partial class Module1
     {
         if (_First != _Last)
         {
-          std.ctype_char* _Ptr;
-          _Ptr = (std.ctype_char*)((byte*)_This+8);
+          _Ctypevec* _Ptr;
+          _Ptr = (_Ctypevec*)((byte*)_This+8);
           do
           {
-            *_First = (sbyte)Module1._Toupper((byte)(*_First), (_Ctypevec*)_Ptr);
+            *_First = (sbyte)Module1._Toupper((byte)(*_First), _Ptr);
             _First++;
           }
           while (_First != _Last);
@@ -531,11 +531,11 @@ internal partial class Module1
     {
         if (_First != _Last)
         {
-          std.ctype_wchar_t* _Ptr;
-          _Ptr = (std.ctype_wchar_t*)((byte*)_This+8);
+          _Ctypevec* _Ptr;
+          _Ptr = (_Ctypevec*)((byte*)_This+8);
           do
           {
-            *_First = Module1._Towlower(*_First, (_Ctypevec*)_Ptr);
+            *_First = Module1._Towlower(*_First, _Ptr);
             _First++;
           }
           while (_First != _Last);
@@ -553,11 +553,11 @@ internal partial class Module1
     {
         if (_First != _Last)
         {
-          std.ctype_wchar_t* _Ptr;
-          _Ptr = (std.ctype_wchar_t*)((byte*)_This+8);
+          _Ctypevec* _Ptr;
+          _Ptr = (_Ctypevec*)((byte*)_This+8);
           do
           {
-            *_First = Module1._Towupper(*_First, (_Ctypevec*)_Ptr);
+            *_First = Module1._Towupper(*_First, _Ptr);
             _First++;
           }
           while (_First != _Last);
@@ -585,11 +585,11 @@ internal partial class Module1
     {
         if (_First != _Last)
         {
-          std.ctype_ushort* _Ptr;
-          _Ptr = (std.ctype_ushort*)((byte*)_This+8);
+          _Ctypevec* _Ptr;
+          _Ptr = (_Ctypevec*)((byte*)_This+8);
           do
           {
-            *((char*)_First) = Module1._Towlower((char)(*_First), (_Ctypevec*)_Ptr);
+            *((char*)_First) = Module1._Towlower((char)(*_First), _Ptr);
             _First++;
           }
           while (_First != _Last);
@@ -606,11 +606,11 @@ internal partial class Module1
     {
         if (_First != _Last)
         {
-          std.ctype_ushort* _Ptr;
-          _Ptr = (std.ctype_ushort*)((byte*)_This+8);
+          _Ctypevec* _Ptr;
+          _Ptr = (_Ctypevec*)((byte*)_This+8);
           do
           {
-            *((char*)_First) = Module1._Towupper((char)(*_First), (_Ctypevec*)_Ptr);
+            *((char*)_First) = Module1._Towupper((char)(*_First), _Ptr);
             _First++;
           }
           while (_First != _Last);
@@ -1119,8 +1119,8 @@ internal partial class Module1
 
     internal static unsafe std._Yarn_char* ConstructYarn(std._Yarn_char* _This, sbyte* _Right)
     {
-        *((int*)((byte*)_This + 0)) = 0;
-        *((sbyte*)((byte*)_This + 4)) = (sbyte)0;
+        *((int*)_This) = 0;
+        *((sbyte*)((byte*)_This + 4)) = 0;
         Module1.AssignYarn(_This, _Right); 
         return _This; 
     }
@@ -1132,12 +1132,12 @@ internal partial class Module1
     internal static unsafe void TidyYarn(std._Yarn_char* _This)
     {
         uint _Ptr;
-        _Ptr = (uint)(*((int*)((byte*)_This + 0)));
+        _Ptr = (uint)(*((int*)_This));
         if (_Ptr != 0u)
         {
             Module1.free((void*)_Ptr); 
         }
-        *((int*)((byte*)_This + 0)) = 0;
+        *((int*)_This) = 0;
     }
 
     /// <summary>
@@ -1147,15 +1147,15 @@ internal partial class Module1
     internal static unsafe sbyte* YarnCStr(std._Yarn_char* _This)
     {
         uint _Ptr;
-        _Ptr = (uint)(*((int*)((byte*)_This + 0)));
+        _Ptr = (uint)(*((int*)_This));
         byte* result;
         if (_Ptr != 0u)
         {
-          result = unchecked((byte*)(int)_Ptr);
+          result = (byte*)_Ptr;
         }
         else
         {
-          result = unchecked((byte*)((byte*)((byte*)_This + 4)));
+          result = (byte*)_This + 4;
         }
         return (sbyte*)(result);
     }
@@ -1196,7 +1196,7 @@ internal partial class Module1
 
     internal static unsafe std.streampos* NarrowSeekoff(std.basic_streambuf_char* _This, std.streampos* __unnamed001, long __unnamed002, int __unnamed003, int __unnamed004)
     {
-        *((long*)((byte*)__unnamed001 + 0)) = Module1.BadOffset;
+        *((long*)__unnamed001) = Module1.BadOffset;
         *((long*)((byte*)__unnamed001 + 8)) = 0L;
         *((int*)((byte*)__unnamed001 + 16)) = 0;
         return __unnamed001; 
@@ -1204,7 +1204,7 @@ internal partial class Module1
 
     internal static unsafe std.streampos* NarrowSeekpos(std.basic_streambuf_char* _This, std.streampos* __unnamed001, std.streampos __unnamed002, int __unnamed003)
     {
-        *((long*)((byte*)__unnamed001 + 0)) = Module1.BadOffset;
+        *((long*)__unnamed001) = Module1.BadOffset;
         *((long*)((byte*)__unnamed001 + 8)) = 0L;
         *((int*)((byte*)__unnamed001 + 16)) = 0;
         return __unnamed001; 
@@ -1258,15 +1258,15 @@ internal partial class Module1
 
     internal static unsafe std.streampos* WideSeekoff(std.basic_streambuf_wchar_t* _This, std.streampos* __unnamed001, long __unnamed002, int __unnamed003, int __unnamed004)
     {
-        *((long*)((byte*)__unnamed001 + 0)) = Module1.BadOffset;
+        *((long*)__unnamed001) = Module1.BadOffset;
         *((long*)((byte*)__unnamed001 + 8)) = 0L;
-        *((int*)((byte*)__unnamed001 + 16)) = (int) 0;
+        *((int*)((byte*)__unnamed001 + 16)) = 0;
         return __unnamed001; 
     }
 
     internal static unsafe std.streampos* WideSeekpos(std.basic_streambuf_wchar_t* _This, std.streampos* __unnamed001, std.streampos __unnamed002, int __unnamed003)
     {
-        *((long*)((byte*)__unnamed001 + 0)) = Module1.BadOffset;
+        *((long*)__unnamed001) = Module1.BadOffset;
         *((long*)((byte*)__unnamed001 + 8)) = 0L;
         *((int*)((byte*)__unnamed001 + 16)) = 0;
         return __unnamed001; 
@@ -1317,17 +1317,17 @@ internal partial class Module1
 
     internal static unsafe std.streampos* UShortSeekoff(std.basic_streambuf_ushort* _This, std.streampos* __unnamed001, long __unnamed002, int __unnamed003, int __unnamed004)
     {
-        *((long*)((byte*)__unnamed001 + 0)) = Module1.BadOffset;
+        *((long*)__unnamed001) = Module1.BadOffset;
         *((long*)((byte*)__unnamed001 + 8)) = 0L;
-        *((int*)((byte*)__unnamed001 + 16)) = (int) 0;
+        *((int*)((byte*)__unnamed001 + 16)) = 0;
         return __unnamed001; 
     }
 
     internal static unsafe std.streampos* UShortSeekpos(std.basic_streambuf_ushort* _This, std.streampos* __unnamed001, std.streampos __unnamed002, int __unnamed003)
     {
-        *((long*)((byte*)__unnamed001 + 0)) = Module1.BadOffset;
+        *((long*)__unnamed001) = Module1.BadOffset;
         *((long*)((byte*)__unnamed001 + 8)) = 0L;
-        *((int*)((byte*)__unnamed001 + 16)) = (int) 0;
+        *((int*)((byte*)__unnamed001 + 16)) = 0;
         return __unnamed001; 
     }
 
@@ -1353,7 +1353,7 @@ internal partial class Module1
     {
         *((int*)((byte*)_This + 20)) = 7;
         *((int*)((byte*)_This + 16)) = 0;
-        *((short*)((byte*)_This + 0)) = (short) 0;
+        *((short*)_This) = 0;
         Module1.AssignWideString(_This, _Right, 0u, uint.MaxValue); 
         return _This; 
     }
@@ -1364,16 +1364,16 @@ internal partial class Module1
         // Up to 7 they sit inline in the object, with room for the terminator.
         if (8u <= (uint)(*((int*)((byte*)_This + 20))))
         {
-            Module1.delete((void*)*((int*)((byte*)_This + 0)));
+            Module1.delete((void*)*((int*)_This));
         }
         *((int*)((byte*)_This + 20)) = 7;
         *((int*)((byte*)_This + 16)) = 0;
-        *((short*)((byte*)_This + 0)) = (short) 0;
+        *((short*)_This) = 0;
     }
 
     internal static unsafe std._Complex_base_double* ConstructComplexBase(std._Complex_base_double* _This, double* _Realval, double* _Imagval)
     {
-        *((double*)((byte*)_This + 0)) = *_Realval;
+        *((double*)_This) = *_Realval;
         *((double*)((byte*)_This + 8)) = *_Imagval;
         return _This; 
     }
@@ -1382,7 +1382,7 @@ internal partial class Module1
     {
         double _Local;
         _Local = *_Right;
-        *((double*)((byte*)_This + 0)) = _Local;
+        *((double*)_This) = _Local;
         return _Local; 
     }
 
@@ -1396,7 +1396,7 @@ internal partial class Module1
 
     internal static unsafe double ComplexReal(std._Complex_base_double* _This)
     {
-        return *((double*)((byte*)_This+0));
+        return *((double*)_This);
     }
 
     internal static unsafe double ComplexImag(std._Complex_base_double* _This)
@@ -1413,12 +1413,12 @@ internal partial class Module1
     internal static unsafe void DestroyYarn(std._Yarn_char* _This)
     {
         uint _Ptr;
-        _Ptr = (uint)(*((int*)((byte*)_This + 0)));
+        _Ptr = (uint)(*((int*)_This));
         if (_Ptr != 0u)
         {
             Module1.free((void*)_Ptr); 
         }
-        *((int*)((byte*)_This + 0)) = 0;
+        *((int*)_This) = 0;
     }
 
     internal static unsafe std._String_val_wchar_t* ConstructStringVal(std._String_val_wchar_t* _This, std.allocator_wchar_t* _Al)
@@ -1437,9 +1437,9 @@ internal partial class Module1
 
     internal static unsafe std.streampos* ConstructStreamPos(std.streampos* _This, long _Off)
     {
-        *((long*)((byte*)_This + 0)) = _Off;
+        *((long*)_This) = _Off;
         *((long*)((byte*)_This + 8)) = 0L;
-        *((int*)((byte*)_This + 16)) = (int) 0;
+        *((int*)((byte*)_This + 16)) = 0;
         return _This; 
     }
 
@@ -1458,7 +1458,7 @@ internal partial class Module1
         char* _Myptr;
         if (8u <= (uint)(*((int*)((byte*)_This + 20))))
         {
-            _Myptr = *((char**)((byte*)_This+0));
+            _Myptr = *((char**)_This);
         }
         else
         {
