@@ -442,13 +442,13 @@ internal partial class Module1
     /// </summary>
     internal static unsafe void TidyCtype(std.ctype_char* _This)
     {
-        int _Tmp; 
-        _Tmp = *((int*)((byte*)_This+20));
-        if (0 < _Tmp)
+        int _DeleteFlag; 
+        _DeleteFlag = *((int*)((byte*)_This+20));
+        if (0 < _DeleteFlag)
         {
             Module1.free((void*)*((int*)((byte*)_This+16)));
         }
-        else if (_Tmp < 0)
+        else if (_DeleteFlag < 0)
         {
             Module1.DeleteArray(*((int*)((byte*)_This+16)));
         }
@@ -722,13 +722,13 @@ internal partial class Module1
     /// </summary>
     internal static double DailyCurve(double x, double a, double fas, double niv, double amplitud)
     {
-        double _Xd; 
+        double _DSquaredPlusOne; 
         double _Td; 
         uint _Pnpw2; 
         int signo; 
         double _Ans; 
         double _B; 
-        double _Pxd; 
+        double _DSquared; 
         double d;
         double _Arg;
         // One full turn per 24 units of x + fas, so x = 6 with fas = 0 gives a quarter turn.
@@ -744,9 +744,9 @@ internal partial class Module1
         {
             signo = 1; 
         }
-        _Pxd = d * d;
-        _Xd = _Pxd + 1.0d;
-        _B = a / _Xd;
+        _DSquared = d * d;
+        _DSquaredPlusOne = _DSquared + 1.0d;
+        _B = a / _DSquaredPlusOne;
         _Td = _B;
         // With exponent 2 this square-and-multiply loop leaves _Ans = _B * _B. The same loop
         // appears below with the same effect.
@@ -767,7 +767,7 @@ internal partial class Module1
         }
         // When the value under the root is negative, Math.Sqrt returns NaN and the whole result is
         // NaN. Nothing here clamps it.
-        return (Math.Sqrt(_Ans - (a * a - _Pxd) / _Xd) * signo + _B) * amplitud + niv;
+        return (Math.Sqrt(_Ans - (a * a - _DSquared) / _DSquaredPlusOne) * signo + _B) * amplitud + niv;
     }
 
     /// <summary>
@@ -777,11 +777,11 @@ internal partial class Module1
     /// </summary>
     internal static double DailyCurveOffset(double x, double a, double b, double fas, double niv, double amplitud)
     {
-        double _Xd; 
+        double _DSquared; 
         double _Td; 
         uint _Pnpw2; 
         int signo; 
-        double _Pxd; 
+        double _DSquaredPlusOne; 
         double _Ans; 
         double _B; 
         double d; 
@@ -798,10 +798,9 @@ internal partial class Module1
         {
             signo = 1; 
         }
-        // Here _Xd holds d squared and _Pxd holds 1 + d squared, the reverse of DailyCurve.
-        _Xd = d * d;
-        _Pxd = _Xd + 1.0d;
-        _B = (b - d * a) / _Pxd;
+        _DSquared = d * d;
+        _DSquaredPlusOne = _DSquared + 1.0d;
+        _B = (b - d * a) / _DSquaredPlusOne;
         _Td = _B;
         _Pnpw2 = 2u;
         _Ans = 1.0d;
@@ -818,7 +817,7 @@ internal partial class Module1
             }
             _Td = _Td * _Td; 
         }
-        return (Math.Sqrt(_Ans - ((a * a - 1.0d) * _Xd + b * b - a * 2.0d * b * d) / _Pxd) * signo + _B) * amplitud + niv; 
+        return (Math.Sqrt(_Ans - ((a * a - 1.0d) * _DSquared + b * b - a * 2.0d * b * d) / _DSquaredPlusOne) * signo + _B) * amplitud + niv; 
     }
 
     /// <summary>
@@ -1057,10 +1056,9 @@ internal partial class Module1
     internal static double NormalDensity(double x, double mean, double std)
     {
         uint _Pnpw2; 
-        double _B; 
+        double _Exponent; 
         double _Ans; 
         uint _Pnpw2c; 
-        double _Tdc; 
         double _Ansc; 
         double _Td; 
         double _Tdx; 
@@ -1097,9 +1095,9 @@ internal partial class Module1
             _Tdx = _Tdx * _Tdx; 
         }
         // _Ans is (x - mean)^2 and _Ansc is std^2, each from a squaring loop above.
-        _B = -(_Ans / (_Ansc * 2.0d));
+        _Exponent = -(_Ans / (_Ansc * 2.0d));
         // The constant under the root is 2 pi.
-        return Math.Exp(_B) / (Math.Sqrt(6.283185307179586d) * std);
+        return Math.Exp(_Exponent) / (Math.Sqrt(6.283185307179586d) * std);
     }
 
     /// <summary>
@@ -1194,20 +1192,20 @@ internal partial class Module1
         return -1; 
     }
 
-    internal static unsafe std.streampos* NarrowSeekoff(std.basic_streambuf_char* _This, std.streampos* __unnamed001, long __unnamed002, int __unnamed003, int __unnamed004)
+    internal static unsafe std.streampos* NarrowSeekoff(std.basic_streambuf_char* _This, std.streampos* _Result, long _Off, int _Way, int _Mode)
     {
-        *((long*)__unnamed001) = Module1.BadOffset;
-        *((long*)((byte*)__unnamed001 + 8)) = 0L;
-        *((int*)((byte*)__unnamed001 + 16)) = 0;
-        return __unnamed001; 
+        *((long*)_Result) = Module1.BadOffset;
+        *((long*)((byte*)_Result + 8)) = 0L;
+        *((int*)((byte*)_Result + 16)) = 0;
+        return _Result; 
     }
 
-    internal static unsafe std.streampos* NarrowSeekpos(std.basic_streambuf_char* _This, std.streampos* __unnamed001, std.streampos __unnamed002, int __unnamed003)
+    internal static unsafe std.streampos* NarrowSeekpos(std.basic_streambuf_char* _This, std.streampos* _Result, std.streampos _Pos, int _Mode)
     {
-        *((long*)__unnamed001) = Module1.BadOffset;
-        *((long*)((byte*)__unnamed001 + 8)) = 0L;
-        *((int*)((byte*)__unnamed001 + 16)) = 0;
-        return __unnamed001; 
+        *((long*)_Result) = Module1.BadOffset;
+        *((long*)((byte*)_Result + 8)) = 0L;
+        *((int*)((byte*)_Result + 16)) = 0;
+        return _Result; 
     }
 
     internal static unsafe std.basic_streambuf_char* NarrowSetbuf(std.basic_streambuf_char* _This, sbyte* __unnamed001, long __unnamed002)
@@ -1256,20 +1254,20 @@ internal partial class Module1
         return ushort.MaxValue; 
     }
 
-    internal static unsafe std.streampos* WideSeekoff(std.basic_streambuf_wchar_t* _This, std.streampos* __unnamed001, long __unnamed002, int __unnamed003, int __unnamed004)
+    internal static unsafe std.streampos* WideSeekoff(std.basic_streambuf_wchar_t* _This, std.streampos* _Result, long _Off, int _Way, int _Mode)
     {
-        *((long*)__unnamed001) = Module1.BadOffset;
-        *((long*)((byte*)__unnamed001 + 8)) = 0L;
-        *((int*)((byte*)__unnamed001 + 16)) = 0;
-        return __unnamed001; 
+        *((long*)_Result) = Module1.BadOffset;
+        *((long*)((byte*)_Result + 8)) = 0L;
+        *((int*)((byte*)_Result + 16)) = 0;
+        return _Result; 
     }
 
-    internal static unsafe std.streampos* WideSeekpos(std.basic_streambuf_wchar_t* _This, std.streampos* __unnamed001, std.streampos __unnamed002, int __unnamed003)
+    internal static unsafe std.streampos* WideSeekpos(std.basic_streambuf_wchar_t* _This, std.streampos* _Result, std.streampos _Pos, int _Mode)
     {
-        *((long*)__unnamed001) = Module1.BadOffset;
-        *((long*)((byte*)__unnamed001 + 8)) = 0L;
-        *((int*)((byte*)__unnamed001 + 16)) = 0;
-        return __unnamed001; 
+        *((long*)_Result) = Module1.BadOffset;
+        *((long*)((byte*)_Result + 8)) = 0L;
+        *((int*)((byte*)_Result + 16)) = 0;
+        return _Result; 
     }
 
     internal static unsafe std.basic_streambuf_wchar_t* WideSetbuf(std.basic_streambuf_wchar_t* _This, char* __unnamed001, long __unnamed002)
@@ -1315,20 +1313,20 @@ internal partial class Module1
         return ushort.MaxValue; 
     }
 
-    internal static unsafe std.streampos* UShortSeekoff(std.basic_streambuf_ushort* _This, std.streampos* __unnamed001, long __unnamed002, int __unnamed003, int __unnamed004)
+    internal static unsafe std.streampos* UShortSeekoff(std.basic_streambuf_ushort* _This, std.streampos* _Result, long _Off, int _Way, int _Mode)
     {
-        *((long*)__unnamed001) = Module1.BadOffset;
-        *((long*)((byte*)__unnamed001 + 8)) = 0L;
-        *((int*)((byte*)__unnamed001 + 16)) = 0;
-        return __unnamed001; 
+        *((long*)_Result) = Module1.BadOffset;
+        *((long*)((byte*)_Result + 8)) = 0L;
+        *((int*)((byte*)_Result + 16)) = 0;
+        return _Result; 
     }
 
-    internal static unsafe std.streampos* UShortSeekpos(std.basic_streambuf_ushort* _This, std.streampos* __unnamed001, std.streampos __unnamed002, int __unnamed003)
+    internal static unsafe std.streampos* UShortSeekpos(std.basic_streambuf_ushort* _This, std.streampos* _Result, std.streampos _Pos, int _Mode)
     {
-        *((long*)__unnamed001) = Module1.BadOffset;
-        *((long*)((byte*)__unnamed001 + 8)) = 0L;
-        *((int*)((byte*)__unnamed001 + 16)) = 0;
-        return __unnamed001; 
+        *((long*)_Result) = Module1.BadOffset;
+        *((long*)((byte*)_Result + 8)) = 0L;
+        *((int*)((byte*)_Result + 16)) = 0;
+        return _Result; 
     }
 
     internal static unsafe std.basic_streambuf_ushort* UShortSetbuf(std.basic_streambuf_ushort* _This, ushort* __unnamed001, long __unnamed002)
